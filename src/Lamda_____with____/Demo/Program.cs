@@ -1,0 +1,24 @@
+using System;
+using System.Linq.Expressions;
+
+namespace Demo
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Expression<Func<Person, bool>> expression = pt => pt.Name == "123123";
+            BinaryExpression Body = (BinaryExpression)expression.Body;
+            string ss = ((MemberExpression)Body.Left).Member.Name + '=' + ((ConstantExpression)Body.Right).Value;
+            Console.WriteLine(ss);
+
+            Expression<Func<Person, bool>> express = (pt) => pt.Name == "123123" && pt.Age == 123123;
+
+            ExpressionHelper express1 = new ExpressionHelper(express);
+
+            Console.WriteLine(express1.Sb);
+
+            Console.Read();
+        }
+    }
+}
