@@ -33,8 +33,11 @@ namespace Demo.Tests
         [InlineData(ExpressionType.Equal, "=")]
         [InlineData(ExpressionType.Multiply, "*")]
         [InlineData(ExpressionType.AndAlso, "and")]
-        [InlineData(ExpressionType.OrElse, "")]
-        public void TransfromNodeType_NamesMappedOperatorsAndGivesEmptyOtherwise(ExpressionType type, string expected)
+        [InlineData(ExpressionType.OrElse, "or")]
+        [InlineData(ExpressionType.NotEqual, "<>")]
+        [InlineData(ExpressionType.GreaterThan, ">")]
+        [InlineData(ExpressionType.LessThan, "<")]
+        public void TransfromNodeType_NamesOperators(ExpressionType type, string expected)
         {
             Assert.Equal(expected, type.TransfromNodeType());
         }

@@ -16,6 +16,14 @@ namespace Demo
                     return "*";
                 case ExpressionType.AndAlso:
                     return "and";
+                case ExpressionType.OrElse:
+                    return "or";
+                case ExpressionType.NotEqual:
+                    return "<>";
+                case ExpressionType.GreaterThan:
+                    return ">";
+                case ExpressionType.LessThan:
+                    return "<";
                 default:
                     break;
             }
