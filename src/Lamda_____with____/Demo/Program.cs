@@ -9,8 +9,8 @@ namespace Demo
         {
             Expression<Func<Person, bool>> expression = pt => pt.Name == "123123";
             BinaryExpression Body = (BinaryExpression)expression.Body;
-            string ss = ((MemberExpression)Body.Left).Member.Name + '=' + ((ConstantExpression)Body.Right).Value;
-            Console.WriteLine(ss);
+            string condition = ((MemberExpression)Body.Left).Member.Name + '=' + ((ConstantExpression)Body.Right).Value;
+            Console.WriteLine(condition);
 
             Expression<Func<Person, bool>> express = (pt) => pt.Name == "123123" && pt.Age == 123123;
 
