@@ -14,9 +14,9 @@ namespace Demo
 
             Expression<Func<Person, bool>> express = (pt) => pt.Name == "123123" && pt.Age == 123123;
 
-            ExpressionHelper express1 = new ExpressionHelper(express);
+            ExpressionHelper helper = new ExpressionHelper(express);
 
-            Console.WriteLine(express1.Sb);
+            Console.WriteLine(helper.Sb);
 
             Console.Read();
         }
